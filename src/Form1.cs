@@ -9,6 +9,88 @@ using System.Linq;
 namespace SimpleSerialSend {
     public partial class Form1 : System.Windows.Forms.Form {
 
+        // The X values in Hz of the twelve cells of each table, for the grid headers and charts.
+        private int[] xHz = { 1000, 900, 800, 700, 600, 500, 400, 300, 250, 200, 150, 100 };
+        private int clutchModeOrig;
+
+        public Form1() {
+            InitializeComponent();
+            comboBox1.Items.AddRange(SerialPort.GetPortNames());
+            foreach (DataGridView grid in new[] { dataGridView1, dataGridView2, dataGridView3 }) {
+                foreach (int hz in xHz) {
+                    grid.Columns.Add("Hz" + hz, hz.ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens serialPort1 on the port chosen in comboBox1, first closing it when another port
+        /// has been chosen since.
+        /// </summary>
+        private void initSerialPorts() {
+            if (serialPort1.IsOpen && serialPort1.PortName != comboBox1.Text) {
+                serialPort1.Close();
+            }
+            if (!serialPort1.IsOpen) {
+                serialPort1.PortName = comboBox1.Text;
+                serialPort1.Open();
+            }
+        }
+
+        /// <summary>
+        /// Sends the read command S and returns the unit's settings dump.
+        /// </summary>
+        private string ReadSettings() {
+            Cursor.Current = Cursors.WaitCursor;
+            toolStripStatusLabel1.Text = "Reading Settings.....Please Wait";
+            Application.DoEvents();
+            serialPort1.DtrEnable = false;
+            initSerialPorts();
+            serialPort1.WriteLine("S");
+            Console.WriteLine("S");
+            serialPort1.ReadTimeout = 2000;
+            System.Threading.Thread.Sleep(500);
+            string older = serialPort1.ReadExisting();
+            Console.WriteLine(older);
+            Cursor.Current = Cursors.Default;
+            toolStripStatusLabel1.Text = "Read Complete";
+            return (older);
+        }
+
+        /// <summary>
+        /// Asks the unit for richTextBox14 samples and puts the seven columns of each into the
+        /// series of chart2, the sample number as X. With checkBox2 ticked the three pedals are
+        /// kept in percent (volts x 20).
+        /// </summary>
+        private string CaptureLog() {
+            Cursor.Current = Cursors.WaitCursor;
+            toolStripStatusLabel1.Text = "Capturing Log.....Please Wait";
+            Application.DoEvents();
+            serialPort1.DtrEnable = false;
+            initSerialPorts();
+            // Drops what earlier commands left unread, such as the output tests' replies.
+            serialPort1.DiscardInBuffer();
+            int samples = Convert.ToInt32(richTextBox14.Text);
+            serialPort1.WriteLine("L" + samples);
+            Console.WriteLine("L" + samples);
+            serialPort1.ReadTimeout = 2000;
+            logPercent = checkBox2.Checked;
+            foreach (var series in chart2.Series) {
+                series.Points.Clear();
+            }
+            for (int i = 0; i < samples; i++) {
+                string[] columns = serialPort1.ReadLine().Split('\t');
+                for (int j = 0; j < 7; j++) {
+                    double value = double.Parse(columns[j], System.Globalization.CultureInfo.InvariantCulture);
+                    chart2.Series[j].Points.AddXY(i, logPercent && j < 3 ? value * 20 : value);
+                }
+            }
+            chart2Xmax = samples - 1;
+            Cursor.Current = Cursors.Default;
+            toolStripStatusLabel1.Text = "Log Capture Complete";
+            return (" ");
+        }
+
         /// <summary>
         /// Sends four settings one command at a time, each a letter, the value and a newline. The
         /// letters match the labels in the settings dump: D dsthres, J trq_rec_Per, T minThrottle,
@@ -716,6 +798,55 @@ namespace SimpleSerialSend {
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 
+        }
+
+        private void button2_Click(object sender, EventArgs e) {
+            WriteSettings();
+        }
+
+        private void button3_Click(object sender, EventArgs e) {
+            WriteDefaultSettings();
+        }
+
+        private void button4_Click(object sender, EventArgs e) {
+            UpdateSensorSettings();
+        }
+
+        private void button5_Click(object sender, EventArgs e) {
+            UpdateMAFCalTable();
+        }
+
+        private void button6_Click(object sender, EventArgs e) {
+            UpdateDegCutTable();
+        }
+
+        private void button7_Click(object sender, EventArgs e) {
+            UpdateFlexMAFModValue();
+        }
+
+        private void button8_Click(object sender, EventArgs e) {
+            UpdateIgnCutDurValue();
+        }
+
+        private void button9_Click(object sender, EventArgs e) {
+            UpdateShiftCutOff();
+        }
+
+        private void button10_Click(object sender, EventArgs e) {
+            ChangeFlexMode();
+        }
+
+        private void button12_Click(object sender, EventArgs e) {
+            CaptureLog();
+        }
+
+        private void button11_Click(object sender, EventArgs e) {
+            ParseSettings(ReadSettings());
+            clutchModeOrig = Convert.ToInt32(comboBox3.Text);
+        }
+
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
+            RefreshChart();
         }
 
 
