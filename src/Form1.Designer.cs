@@ -958,14 +958,14 @@ namespace SimpleSerialSend
             // 
             this.dataGridView1.Location = new System.Drawing.Point(8, 75);
             this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.Size = new System.Drawing.Size(480, 60);
+            this.dataGridView1.Size = new System.Drawing.Size(480, 70);
             this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
             // 
             // button5
             // 
-            this.button5.Location = new System.Drawing.Point(8, 140);
+            this.button5.Location = new System.Drawing.Point(8, 150);
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(200, 25);
             this.button5.Text = "Upload MAF Table (X)";
@@ -985,13 +985,13 @@ namespace SimpleSerialSend
             // 
             this.dataGridView2.Location = new System.Drawing.Point(8, 250);
             this.dataGridView2.Name = "dataGridView2";
-            this.dataGridView2.Size = new System.Drawing.Size(480, 60);
+            this.dataGridView2.Size = new System.Drawing.Size(480, 70);
             this.dataGridView2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView2.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             // 
             // button6
             // 
-            this.button6.Location = new System.Drawing.Point(8, 315);
+            this.button6.Location = new System.Drawing.Point(8, 325);
             this.button6.Name = "button6";
             this.button6.Size = new System.Drawing.Size(200, 25);
             this.button6.Text = "Upload Degree Cut Table (x)";
@@ -1011,13 +1011,13 @@ namespace SimpleSerialSend
             // 
             this.dataGridView3.Location = new System.Drawing.Point(8, 425);
             this.dataGridView3.Name = "dataGridView3";
-            this.dataGridView3.Size = new System.Drawing.Size(480, 60);
+            this.dataGridView3.Size = new System.Drawing.Size(480, 70);
             this.dataGridView3.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView3.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView3_CellEndEdit_1);
             // 
             // button24
             // 
-            this.button24.Location = new System.Drawing.Point(8, 490);
+            this.button24.Location = new System.Drawing.Point(8, 500);
             this.button24.Name = "button24";
             this.button24.Size = new System.Drawing.Size(200, 25);
             this.button24.Text = "Upload PWM Table (Z)";

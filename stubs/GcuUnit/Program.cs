@@ -1,10 +1,10 @@
 // Stand-in for the gear-change control unit, a device that is not rebuilt here. It reads one
 // command a line on standard input and answers on standard output; socat puts it behind a
 // pseudo-terminal. It keeps one value per command letter and one table per table letter (X, x,
-// Z), answers S with the settings dump from what it holds, L{n} with n log samples computed from
-// what it holds, and every other command with one line. Each line it receives goes to standard
-// error. Its starting values may be changed by arguments NAME=VALUE, such as A=9 or
-// ClutchInput=0.
+// Z), where a letter with no value changes nothing. It answers S with the settings dump from
+// what it holds, L{n} with n log samples computed from what it holds, and every other command
+// with one line. Each line it receives goes to standard error. Its starting values may be
+// changed by arguments NAME=VALUE, such as A=9 or ClutchInput=0.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,7 +40,7 @@ namespace GcuUnit {
                 } else if (letter == "L") {
                     Log(output, int.Parse(value));
                 } else {
-                    if (Values.ContainsKey(letter)) {
+                    if (Values.ContainsKey(letter) && value.Length > 0) {
                         Values[letter] = value;
                     }
                     output.WriteLine(letter + " " + value + " OK");
