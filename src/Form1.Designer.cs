@@ -21,7 +21,7 @@ namespace SimpleSerialSend
             StringBuilder toLog = new StringBuilder();   // hold all data collected
             toLog.AppendLine();         // puts a blank row between each save 
 
-            toLog.Append(DateTime.Now.Date.ToString().Remove(10));   //puts the date at the start of each header
+            toLog.Append(DateTime.Now.ToShortDateString() + " ");   //puts the date at the start of each header
             toLog.AppendLine(DateTime.Now.TimeOfDay.ToString().Remove(8));
             toLog.AppendLine("Clutch\tBrake\tAPP1\tArmSwitch\tClutchPress\tBrakePress\tWOT");
             //////// PUT THE POINTS IN A STRING ///////////////////
@@ -75,7 +75,7 @@ namespace SimpleSerialSend
         {
             if (System.Text.RegularExpressions.Regex.IsMatch(richTextBox17.Text, "[^0-9]"))
             {
-                richTextBox17.Text = richTextBox17.Text.Remove(richTextBox17.Text.Length - 1);
+                richTextBox17.Text = System.Text.RegularExpressions.Regex.Replace(richTextBox17.Text, "[^0-9]", "");
             }
         }
 
@@ -83,7 +83,7 @@ namespace SimpleSerialSend
         {
             if (System.Text.RegularExpressions.Regex.IsMatch(richTextBox18.Text, "[^0-9]"))
             {
-                richTextBox18.Text = richTextBox18.Text.Remove(richTextBox18.Text.Length - 1);
+                richTextBox18.Text = System.Text.RegularExpressions.Regex.Replace(richTextBox18.Text, "[^0-9]", "");
             }
         }
 
@@ -96,6 +96,9 @@ namespace SimpleSerialSend
         {
             for (int i = 0; i < dataGridView3.Rows[0].Cells.Count; i++)
             {
+                int value;
+                if (!int.TryParse(Convert.ToString(dataGridView3.Rows[0].Cells[i].Value), out value))
+                    dataGridView3.Rows[0].Cells[i].Value = 0;
                 if (Convert.ToInt32(dataGridView3.Rows[0].Cells[i].Value) > 100)
                     dataGridView3.Rows[0].Cells[i].Value = 100;
                 if (Convert.ToInt32(dataGridView3.Rows[0].Cells[i].Value) < 1)

@@ -598,11 +598,12 @@ namespace SimpleSerialSend {
             // the unit pads its labels exactly as in the sample above. In "B Blip %      = 30" the
             // label starts at 2, and 2 + 14 = 16 is the first digit. A missing label makes IndexOf
             // return -1, so the cut starts at offset - 1 and throws only if that runs past the
-            // end.
+            // end. The delay, duration and min time cuts stop at the line break, as a single digit
+            // there leaves room for the next line's label, which the sample shows with "0".
             comboBox2.Text = parseme.Substring(parseme.IndexOf("Blip %") + 14, 3);
-            richTextBox4.Text = parseme.Substring(parseme.IndexOf("Delay(ms)") + 14, 4);
-            richTextBox5.Text = parseme.Substring(parseme.IndexOf("Duration") + 14, 4);
-            richTextBox6.Text = parseme.Substring(parseme.IndexOf("Min.Time") + 25, 4);
+            richTextBox4.Text = parseme.Substring(parseme.IndexOf("Delay(ms)") + 14, 4).Split('\r')[0];
+            richTextBox5.Text = parseme.Substring(parseme.IndexOf("Duration") + 14, 4).Split('\r')[0];
+            richTextBox6.Text = parseme.Substring(parseme.IndexOf("Min.Time") + 25, 4).Split('\r')[0];
             comboBox3.Text = parseme.Substring(parseme.IndexOf("ClutchInput Sw") + 36, 1);
             comboBox5.Text = parseme.Substring(parseme.IndexOf("Clutch Press Set") + 26, 2);
             comboBox5.Enabled = true;
@@ -631,6 +632,7 @@ namespace SimpleSerialSend {
                 ' '
             }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
             // populate table MAF calibration table
+            dataGridView1.Rows.Clear();
             dataGridView1.Rows.Add(new object[] {
                 yloarr[0],
                 yloarr[1],
@@ -645,9 +647,9 @@ namespace SimpleSerialSend {
                 yloarr[10],
                 yloarr[11]
             });
-            // Rows.Add appends a new row on every parse, and then row 0 is overwritten with the
-            // fresh values. RefreshChart and the table uploads read only row 0. Each array needs
-            // at least 12 values, or the indexing throws.
+            // Each parse clears the rows and adds row 0 again, which is then set with the fresh
+            // values. RefreshChart and the table uploads read only row 0. Each array needs at
+            // least 12 values, or the indexing throws.
             dataGridView1.Rows[0].SetValues(new object[] {
                 yloarr[0],
                 yloarr[1],
@@ -668,6 +670,7 @@ namespace SimpleSerialSend {
             chart1.ChartAreas[0].AxisX.IsStartedFromZero = false;
             chart1.ChartAreas[0].AxisX.IsReversed = true;
             //populate degree over rev table
+            dataGridView2.Rows.Clear();
             dataGridView2.Rows.Add(new object[] {
                 ydarr[0],
                 ydarr[1],
@@ -700,6 +703,7 @@ namespace SimpleSerialSend {
             chart3.ChartAreas[0].AxisX.IsStartedFromZero = false;
             chart3.ChartAreas[0].AxisX.IsReversed = true;
             //populate pwm table
+            dataGridView3.Rows.Clear();
             dataGridView3.Rows.Add(new object[] {
                 ypwmarr[0],
                 ypwmarr[1],
@@ -846,6 +850,11 @@ namespace SimpleSerialSend {
         }
 
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
+            DataGridViewCell cell = ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex];
+            int value;
+            if (!int.TryParse(Convert.ToString(cell.Value), out value)) {
+                cell.Value = 0;
+            }
             RefreshChart();
         }
 

@@ -79,6 +79,10 @@ namespace SimpleSerialSend.Tests {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
+        private object Call(string method, params object[] args) {
+            return typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
         private void Click(string name) {
             Raise(name, "OnClick", EventArgs.Empty);
         }
@@ -123,6 +127,9 @@ namespace SimpleSerialSend.Tests {
             Assert.Equal(45, Y("chart1", "Series1", 11));
             Assert.Equal("ON (NA)", Text("comboBox4"));
             Assert.Equal(1, Get<int>("clutchModeOrig"));
+            // The unit's sample layout, with no tab after a value, and the single-digit delay 0.
+            Call("ParseSettings", ((string)Call("ReadSettings")).Replace("\t\r\n", "\r\n"));
+            Assert.Equal("0", Text("richTextBox4"));
         }
 
         [Fact]
@@ -232,6 +239,11 @@ namespace SimpleSerialSend.Tests {
             Get<DataGridView>("dataGridView1").Rows[0].Cells[4].Value = 33;
             Raise("dataGridView1", "OnCellEndEdit", new DataGridViewCellEventArgs(4, 0));
             Assert.Equal(33, Y("chart1", "Series1", 4));
+            foreach (string grid in new[] { "dataGridView3", "dataGridView1" }) {
+                Get<DataGridView>(grid).Rows[0].Cells[5].Value = "abc";
+                Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(5, 0));
+                Assert.Equal(0, Get<DataGridView>(grid).Rows[0].Cells[5].Value);
+            }
         }
 
         // Sample 15 lies inside the blip of the unit's default settings (p 0, W 200, B 50, T 90).
