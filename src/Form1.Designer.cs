@@ -29,7 +29,6 @@ namespace SimpleSerialSend
 
             graphPointValues = "";          //clears graph points
             var Count = chart2.Series[0].Points.Count;    //# of #s in chart 
-            var name = chart2.Series[0].Name.ToString();
                                                           // flipping through all points in Chart 
             for (int i = 0; i < Count; i++)
             {
@@ -50,7 +49,6 @@ namespace SimpleSerialSend
             }
             ////////////////////////////////////////////////
 
-            string header = DateTime.Now.TimeOfDay.ToString().Remove(0, 3).Remove(9); // Store current time - remove unwanted digits
             toLog.AppendLine(graphPointValues);                             // Put all the Graph Points onto LOG /////////
 
             if (saveFileDialog2.ShowDialog() == DialogResult.OK)  //Need this to exit if you hit cancel.

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
-using System.Security.Permissions;
 using System.Linq;
 
 namespace SimpleSerialSend {
