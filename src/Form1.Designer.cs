@@ -128,10 +128,9 @@ namespace SimpleSerialSend
 
         private void chart2_MouseDown(object sender, MouseEventArgs e)
         {
-            double YAxisValue = 0;
-            YAxisValue = chart2.ChartAreas[0].CursorX.Position;  // position value
+            double cursorX = chart2.ChartAreas[0].CursorX.Position;  // position value
 
-            if (!double.IsNaN(YAxisValue) && (YAxisValue < Convert.ToInt32(richTextBox14.Text)))
+            if (!double.IsNaN(cursorX) && (cursorX < Convert.ToInt32(richTextBox14.Text)))
             {
                 label69.Text = chart2.ChartAreas[0].CursorX.Position.ToString(); // DEBUGGING
 
@@ -139,28 +138,28 @@ namespace SimpleSerialSend
                 double tempValue = 0;
                 if (checkBox2.Checked && logPercent == true)
                 {
-                    tempValue = chart2.Series["Clutch"].Points[(Int32)YAxisValue].YValues[0];
+                    tempValue = chart2.Series["Clutch"].Points[(Int32)cursorX].YValues[0];
                     richTextBox11.Text = tempValue.ToString("0");
-                    tempValue = chart2.Series["Brake"].Points[(Int32)YAxisValue].YValues[0];
+                    tempValue = chart2.Series["Brake"].Points[(Int32)cursorX].YValues[0];
                     richTextBox12.Text = tempValue.ToString("0");
-                    tempValue = chart2.Series["APP1"].Points[(Int32)YAxisValue].YValues[0];
+                    tempValue = chart2.Series["APP1"].Points[(Int32)cursorX].YValues[0];
                     richTextBox13.Text = tempValue.ToString("0");
 
                     chart2.ChartAreas[0].AxisY.Maximum = 100;
                 }
                 else if (logPercent == false)
                 {
-                    tempValue = chart2.Series["Clutch"].Points[(Int32)YAxisValue].YValues[0];
+                    tempValue = chart2.Series["Clutch"].Points[(Int32)cursorX].YValues[0];
                     richTextBox11.Text = tempValue.ToString("0.00");
-                    tempValue = chart2.Series["Brake"].Points[(Int32)YAxisValue].YValues[0];
+                    tempValue = chart2.Series["Brake"].Points[(Int32)cursorX].YValues[0];
                     richTextBox12.Text = tempValue.ToString("0.00");
-                    tempValue = chart2.Series["APP1"].Points[(Int32)YAxisValue].YValues[0];
+                    tempValue = chart2.Series["APP1"].Points[(Int32)cursorX].YValues[0];
                     richTextBox13.Text = tempValue.ToString("0.00");
 
                     chart2.ChartAreas[0].AxisY.Maximum = 5;
                 }
 
-                tempValue = chart2.Series["ArmSw"].Points[(Int32)YAxisValue].YValues[0];
+                tempValue = chart2.Series["ArmSw"].Points[(Int32)cursorX].YValues[0];
                 richTextBox16.Text = tempValue.ToString();
                 if (tempValue > 0) // LED on Off test
                 {
@@ -171,7 +170,7 @@ namespace SimpleSerialSend
                     button27.BackColor = Color.Silver;
                 }
 
-                tempValue = chart2.Series["ClutchPress"].Points[(Int32)YAxisValue].YValues[0];
+                tempValue = chart2.Series["ClutchPress"].Points[(Int32)cursorX].YValues[0];
                 richTextBox19.Text = tempValue.ToString();                               // LED on Off test
                 if (tempValue > 0)
                 {
@@ -182,7 +181,7 @@ namespace SimpleSerialSend
                     button28.BackColor = Color.Silver;
                 }
 
-                tempValue = chart2.Series["BrakePress"].Points[(Int32)YAxisValue].YValues[0];
+                tempValue = chart2.Series["BrakePress"].Points[(Int32)cursorX].YValues[0];
                 richTextBox20.Text = tempValue.ToString();                                 // LED on Off test
                 if (tempValue > 0)
                 {
@@ -193,7 +192,7 @@ namespace SimpleSerialSend
                     button29.BackColor = Color.Silver;
                 }
 
-                tempValue = chart2.Series["WOT"].Points[(Int32)YAxisValue].YValues[0];
+                tempValue = chart2.Series["WOT"].Points[(Int32)cursorX].YValues[0];
                 richTextBox21.Text = tempValue.ToString();                            // LED on Off test
                 if (tempValue > 0)
                 {
@@ -217,26 +216,25 @@ namespace SimpleSerialSend
 
         private void trackBar2_ValueChanged(object sender, EventArgs e)
         {
-            double YAxisValue = 0;
-            YAxisValue = chart2.ChartAreas[0].CursorX.Position;  // position value
-            if (!double.IsNaN(YAxisValue) && (YAxisValue < Convert.ToInt32(richTextBox14.Text)))
+            double cursorX = chart2.ChartAreas[0].CursorX.Position;  // position value
+            if (!double.IsNaN(cursorX) && (cursorX < Convert.ToInt32(richTextBox14.Text)))
             {
-                if ((YAxisValue - trackBar2.Value) < 0)
+                if ((cursorX - trackBar2.Value) < 0)
                 {
                     chart2.ChartAreas[0].AxisX.Minimum = 0;
                 }
                 else
                 {
-                    chart2.ChartAreas[0].AxisX.Minimum = YAxisValue - trackBar2.Value;
+                    chart2.ChartAreas[0].AxisX.Minimum = cursorX - trackBar2.Value;
                 }
 
-                if ((YAxisValue + trackBar2.Value) > chart2Xmax)
+                if ((cursorX + trackBar2.Value) > chart2Xmax)
                 {
                     chart2.ChartAreas[0].AxisX.Maximum = chart2Xmax;
                 }
                 else
                 {
-                    chart2.ChartAreas[0].AxisX.Maximum = YAxisValue + trackBar2.Value;
+                    chart2.ChartAreas[0].AxisX.Maximum = cursorX + trackBar2.Value;
                 }
                 richTextBox24.Text = chart2.ChartAreas[0].AxisX.Minimum.ToString();
                 richTextBox25.Text = chart2.ChartAreas[0].AxisX.Maximum.ToString();
