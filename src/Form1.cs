@@ -49,11 +49,11 @@ namespace SimpleSerialSend {
             Console.WriteLine("S");
             serialPort1.ReadTimeout = 2000;
             System.Threading.Thread.Sleep(500);
-            string older = serialPort1.ReadExisting();
-            Console.WriteLine(older);
+            string reply = serialPort1.ReadExisting();
+            Console.WriteLine(reply);
             Cursor.Current = Cursors.Default;
             toolStripStatusLabel1.Text = "Read Complete";
-            return (older);
+            return (reply);
         }
 
         /// <summary>
@@ -134,11 +134,11 @@ namespace SimpleSerialSend {
             Console.WriteLine("M" + richTextBox6.Text);
             serialPort1.ReadTimeout = 2000;
             System.Threading.Thread.Sleep(500);
-            string older = serialPort1.ReadExisting();
-            Console.WriteLine(older);
+            string reply = serialPort1.ReadExisting();
+            Console.WriteLine(reply);
             Cursor.Current = Cursors.Default;
             toolStripStatusLabel1.Text = "Sensor Settings Update Complete";
-            return (older);
+            return (reply);
         }
 
  
@@ -147,30 +147,30 @@ namespace SimpleSerialSend {
         /// read from the unit.
         /// </summary>
         private void RefreshChart() {
-            var newyarr = " ";
+            var rowText = " ";
             for (int i = 0; i < dataGridView1.Rows[0].Cells.Count; i++) {
-                newyarr = newyarr + dataGridView1.Rows[0].Cells[i].Value.ToString() + " ";
+                rowText = rowText + dataGridView1.Rows[0].Cells[i].Value.ToString() + " ";
             }
-            newyarr = newyarr.Trim();
+            rowText = rowText.Trim();
             // Cells are joined with spaces and split again. Trim removes the outer spaces, so
             // Split(' ') gives no empty first or last entry: cells 5 and 7 give " 5 7 ", then "5
             // 7", then [5, 7]. A null cell value or non-integer text throws here.
-            int[] yloarr = newyarr.Split(' ').Select(int.Parse).ToArray();
+            int[] yloarr = rowText.Split(' ').Select(int.Parse).ToArray();
             // Points pair by position with the xHz values.
             chart1.Series[0].Points.DataBindXY(xHz, yloarr);
-            newyarr = " ";
+            rowText = " ";
             for (int i = 0; i < dataGridView2.Rows[0].Cells.Count; i++) {
-                newyarr = newyarr + dataGridView2.Rows[0].Cells[i].Value.ToString() + " ";
+                rowText = rowText + dataGridView2.Rows[0].Cells[i].Value.ToString() + " ";
             }
-            newyarr = newyarr.Trim();
-            int[] ydgarr = newyarr.Split(' ').Select(int.Parse).ToArray();
-            chart3.Series[0].Points.DataBindXY(xHz, ydgarr);
-            newyarr = " ";
+            rowText = rowText.Trim();
+            int[] ydarr = rowText.Split(' ').Select(int.Parse).ToArray();
+            chart3.Series[0].Points.DataBindXY(xHz, ydarr);
+            rowText = " ";
             for (int i = 0; i < dataGridView3.Rows[0].Cells.Count; i++) {
-                newyarr = newyarr + dataGridView3.Rows[0].Cells[i].Value.ToString() + " ";
+                rowText = rowText + dataGridView3.Rows[0].Cells[i].Value.ToString() + " ";
             }
-            newyarr = newyarr.Trim();
-            int[] ypwmarr = newyarr.Split(' ').Select(int.Parse).ToArray();
+            rowText = rowText.Trim();
+            int[] ypwmarr = rowText.Split(' ').Select(int.Parse).ToArray();
             chart4.Series[0].Points.DataBindXY(xHz, ypwmarr);
 
         }
@@ -516,12 +516,12 @@ namespace SimpleSerialSend {
             Console.WriteLine("D" + richTextBox7.Text);
             serialPort1.ReadTimeout = 2000;
             System.Threading.Thread.Sleep(500);
-            string older = serialPort1.ReadExisting();
-            Console.WriteLine(older);
+            string reply = serialPort1.ReadExisting();
+            Console.WriteLine(reply);
 
             Cursor.Current = Cursors.Default;
             toolStripStatusLabel1.Text = "Write Complete";
-            return (older);
+            return (reply);
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace SimpleSerialSend {
             string n_cltTyp = "0";
             string n_minms = "60";
 
-            string IMINoutput = " ";
+            string reply = " ";
             Cursor.Current = Cursors.WaitCursor;
             toolStripStatusLabel1.Text = "Writing Settings.....Please Wait";
            
@@ -549,42 +549,42 @@ namespace SimpleSerialSend {
             Console.WriteLine("B" + n_blip);
             serialPort1.ReadTimeout = 2000;
             System.Threading.Thread.Sleep(500);
-            IMINoutput = serialPort1.ReadExisting();
-            Console.WriteLine(IMINoutput);
+            reply = serialPort1.ReadExisting();
+            Console.WriteLine(reply);
 
             serialPort1.WriteLine("p" + n_cltTyp);
             Console.WriteLine("p" + n_cltTyp);
             serialPort1.ReadTimeout = 2000;
             System.Threading.Thread.Sleep(500);
-            IMINoutput = serialPort1.ReadExisting();
-            Console.WriteLine(IMINoutput);
+            reply = serialPort1.ReadExisting();
+            Console.WriteLine(reply);
 
             serialPort1.WriteLine("W" + n_dur);
             Console.WriteLine("W" + n_dur);
             serialPort1.ReadTimeout = 2000;
             System.Threading.Thread.Sleep(500);
-            IMINoutput = serialPort1.ReadExisting();
-            Console.WriteLine(IMINoutput);
+            reply = serialPort1.ReadExisting();
+            Console.WriteLine(reply);
 
             serialPort1.WriteLine("M" + n_delay);
             Console.WriteLine("M" + n_delay);
             serialPort1.ReadTimeout = 2000;
             System.Threading.Thread.Sleep(500);
-            IMINoutput = serialPort1.ReadExisting();
-            Console.WriteLine(IMINoutput);
+            reply = serialPort1.ReadExisting();
+            Console.WriteLine(reply);
 
             if (clutchModeOrig == 1) {
                 serialPort1.WriteLine("T" + n_minms);
                 Console.WriteLine("T" + n_minms);
                 serialPort1.ReadTimeout = 2000;
                 System.Threading.Thread.Sleep(500);
-                IMINoutput = serialPort1.ReadExisting();
-                Console.WriteLine(IMINoutput);
+                reply = serialPort1.ReadExisting();
+                Console.WriteLine(reply);
             }
 
             Cursor.Current = Cursors.Default;
             toolStripStatusLabel1.Text = "Factory Defaults Restored";
-            return (IMINoutput);
+            return (reply);
         }
 
         private void ParseSettings(string dataIn) {
@@ -617,17 +617,17 @@ namespace SimpleSerialSend {
             // before "x degbyhz"; the 2 drops the line break ahead of that label. If a label is
             // missing, IndexOf returns -1, which either shifts the start or gives a negative
             // length that throws.
-            var newyarr = parseme.Substring(parseme.IndexOf("ScaleMAF%") + 15, ((parseme.IndexOf("x degbyhz") - 2) - (parseme.IndexOf("ScaleMAF%") + 15)));
-            int[] yloarr = newyarr.Split(new[] {
+            var mafText = parseme.Substring(parseme.IndexOf("ScaleMAF%") + 15, ((parseme.IndexOf("x degbyhz") - 2) - (parseme.IndexOf("ScaleMAF%") + 15)));
+            int[] yloarr = mafText.Split(new[] {
                 ' '
             }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
             int Init = Convert.ToInt32(richTextBox4.Text);
-            var ydgarr = parseme.Substring(parseme.IndexOf("degbyhz") + 13, ((parseme.IndexOf("Z pwmOut") - 2) - (parseme.IndexOf("degbyhz") + 13)));
-            int[] ydarr = ydgarr.Split(new[] {
+            var degCutText = parseme.Substring(parseme.IndexOf("degbyhz") + 13, ((parseme.IndexOf("Z pwmOut") - 2) - (parseme.IndexOf("degbyhz") + 13)));
+            int[] ydarr = degCutText.Split(new[] {
                 ' '
             }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
-            var ypwmgrr = parseme.Substring(parseme.IndexOf("pwmOut") + 12, ((parseme.IndexOf("END") - 2) - (parseme.IndexOf("pwmOut") + 12)));
-            int[] ypwmarr = ypwmgrr.Split(new[] {
+            var pwmText = parseme.Substring(parseme.IndexOf("pwmOut") + 12, ((parseme.IndexOf("END") - 2) - (parseme.IndexOf("pwmOut") + 12)));
+            int[] ypwmarr = pwmText.Split(new[] {
                 ' '
             }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
             // populate table MAF calibration table
@@ -784,13 +784,12 @@ namespace SimpleSerialSend {
 
         private void button1_Click_2(object sender, System.EventArgs e) {
             Cursor.Current = Cursors.WaitCursor;
-            string oldy = " ";
-            oldy = ReadSettings();
+            string reply = ReadSettings();
             // A reply of exactly "0" skips parsing. Any other reply, including an empty one, goes
             // to ParseGCUSettings after a 500 ms pause.
-            if ((oldy != "0")) {
+            if (reply != "0") {
                 System.Threading.Thread.Sleep(500);
-                ParseGCUSettings(oldy);
+                ParseGCUSettings(reply);
             }
 
             Cursor.Current = Cursors.Default;
