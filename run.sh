@@ -12,7 +12,11 @@ mkdir -p bin && gcc -shared -fPIC -o bin/modemlines.so stubs/modemlines.c -ldl
 dotnet build tests/SimpleSerialSend.Tests
 export LD_PRELOAD=$PWD/bin/modemlines.so
 if [ "$1" = test ]; then
-    exec xvfb-run -a dotnet test tests/SimpleSerialSend.Tests --no-build
+    exec 3< <(exec Xvfb -displayfd 1)
+    trap "kill $!" EXIT
+    read -r display <&3
+    DISPLAY=:$display dotnet test tests/SimpleSerialSend.Tests --no-build
+    exit
 fi
 socat pty,raw,echo=0,link=/tmp/ttyGCU EXEC:"mono stubs/GcuUnit/bin/Debug/net48/GcuUnit.exe" &
 trap "kill $!" EXIT
